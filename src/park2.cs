@@ -180,6 +180,9 @@ public class park2 : MonoBehaviour
 		this.Levelup.SetActive(false);
 		this.Timeup.SetActive(false);
 		this.pause.SetActive(false);
+		// Sets up the level chosen in levelSelect 1, stored under "level".
+		park2.curntlevel = PlayerPrefs.GetInt("level") - 1;
+		this.checklevel();
 	}
 
 	private void Update()
@@ -306,6 +309,19 @@ public class park2 : MonoBehaviour
 	{
 		switch (park2.curntlevel)
 		{
+			case 0:
+			{
+				park2.truckposition = this.truck.transform.position;
+				park2.truckrotation = this.truck.transform.eulerAngles;
+				park2.curntlevel = 1;
+				park2.time = 40f;
+				park2.retime = 40f;
+				park2.chechtime = 40f;
+				park2.lodedlevel = "lvl1";
+				RenderSettings.fog = false;
+				this.Level1.SetActive(true);
+				return;
+			}
 			case 1:
 			{
 				this.truck.transform.position = new Vector3(197.7168f, -1.571215f, 188.0988f);
@@ -326,8 +342,7 @@ public class park2 : MonoBehaviour
 			{
 				this.truck.transform.position = new Vector3(224.6866f, -1.571215f, 159.8121f);
 				park2.truckposition = new Vector3(224.6866f, -1.571215f, 159.8121f);
-				// The truck's rotation is not set here; only the stored pose is reset, so it goes
-				// to zero only on retry.
+				this.truck.transform.eulerAngles = new Vector3(0f, 0f, 0f);
 				park2.truckrotation = new Vector3(0f, 0f, 0f);
 				park2.curntlevel = 3;
 				park2.retime = 50f;
@@ -343,6 +358,7 @@ public class park2 : MonoBehaviour
 			{
 				this.truck.transform.position = new Vector3(248.4891f, -1.571215f, 186.5727f);
 				park2.truckposition = new Vector3(248.4891f, -1.571215f, 186.5727f);
+				this.truck.transform.eulerAngles = new Vector3(0f, 0f, 0f);
 				park2.truckrotation = new Vector3(0f, 0f, 0f);
 				park2.curntlevel = 4;
 				park2.retime = 50f;
