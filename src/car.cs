@@ -14,6 +14,7 @@ public class car : MonoBehaviour
     public bool CisTouch = false;
     private Ray ray;
 	private RaycastHit hit;
+	private bool stopped;
 
 	void Start()
 	{
@@ -53,6 +54,10 @@ public class car : MonoBehaviour
 		{
 		Debug.Log("bothh");
 		}
+		if(stopped)
+		{
+			return;
+		}
 		// Drive and steering come from the input axes, not from the touch flags; both rear wheels
 		// get the same torque, at most maxTorque either way.
 		wheelRR.motorTorque = maxTorque *Input.GetAxis("Vertical"); //right wheel
@@ -63,4 +68,15 @@ public class car : MonoBehaviour
 		wheelFR.steerAngle = 10*Input.GetAxis("Horizontal"); //right steer
     
     }
+
+	// park and park2 send true when a level is paused or over, and false when it goes on.
+	void pausestatus(bool status)
+	{
+		stopped = status;
+		if(stopped)
+		{
+			wheelRR.motorTorque = 0;
+			wheelRL.motorTorque = 0;
+		}
+	}
  } 
