@@ -47,8 +47,8 @@ public class progressbar : MonoBehaviour
 	private void Update()
 	{
 		// Counts frames, not seconds, so the bar grays at a rate that depends on frame rate. j
-		// reaches 200 exactly once and then counts on, which means only one segment is ever
-		// grayed.
+		// reaches 200, grays one segment and goes back to 0 on the next frame, so a segment
+		// turns gray every 202 frames, the first after 201.
 		if (this.j < 200)
 		{
 			this.j++;
