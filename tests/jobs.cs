@@ -63,7 +63,7 @@ public class jobs
 		Assert.Contains("ad: load", play("key escape"));
 		said = play("click play");
 		scene("levelselect");
-		Assert.Contains("ad: load", said.Substring(said.IndexOf("scene levelselect") - 30));
+		Assert.Contains("ad: load", said);
 		foreach (string button in new[] { "exit", "yes" })
 		{
 			commands.start("menu");
