@@ -16,7 +16,10 @@ public static class program
 		commands.start(args.Length > 0 ? args[0] : "menu");
 		if (File.Exists(saved))
 			foreach (string line in File.ReadAllLines(saved))
-				Host.prefs[line.Substring(0, line.LastIndexOf('='))] = int.Parse(line.Substring(line.LastIndexOf('=') + 1));
+			{
+				int at = line.LastIndexOf('=');
+				Host.prefs[line.Substring(0, at)] = int.Parse(line.Substring(at + 1));
+			}
 		string command;
 		while (!Host.quit && (command = Console.ReadLine()) != null)
 		{
