@@ -40,6 +40,7 @@ public class LevelSelection : MonoBehaviour {
 		// The AudioSource is added at runtime, so the scene object needs none of its own.
 		gameObject.AddComponent<AudioSource>();
 		gameObject.GetComponent<AudioSource>().rolloffMode = AudioRolloffMode.Linear;
+		gameObject.GetComponent<AudioSource>().clip = clickSound;
 		audio.Play();	
 		loading.SetActive(false);	
 		// The children of levels, in hierarchy order, so child i is compared against the open

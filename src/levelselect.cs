@@ -19,10 +19,11 @@ private float checkback;
 public GameObject[] level = new GameObject[30];
 
 void Start () {
-	// Starts at 1 so the first level button keeps its sprite; all later ones get the locked
-	// sprite, whatever is saved in "OpenLevels".
+	// Starts at 1 so the first level button keeps its sprite; later ones past the count saved in
+	// "OpenLevels" get the locked sprite.
 	for (int i=1;i<level.Length;i++)
 	{
+		if (i>=PlayerPrefs.GetInt("OpenLevels"))
 		 level[i].GetComponent<SpriteRenderer>().sprite = loc;
 	}
 }

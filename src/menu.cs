@@ -37,9 +37,9 @@ private bool sceneok ;
 		
 		if(Input.GetMouseButtonDown(0))
 		{
-			// The raycast only enters here on a hit, so the collider is not null; this click sound
-			// plays together with the one below for "play".
-			if ((hit.collider) != null)
+			// The raycast only enters here on a hit, so the collider is not null; "play" gets its
+			// click sound below instead.
+			if ((hit.collider) != null && hit.collider.name != "play")
 			{
 				audio.PlayOneShot(clickSound);
 			}

@@ -79,6 +79,7 @@ public class park : MonoBehaviour {
 				Retry.SetActive(true);
 				pausebtn.SetActive(false);
 				pauseEnabled=true;
+				failed=true;
 			}
 		// The last ten seconds turn red; the color is reset to green only by next or restart.
 		if (this.time < 10)
@@ -247,8 +248,7 @@ public class park : MonoBehaviour {
 				     PlayerPrefs.SetInt("OpenLevels",curntlevel+1);
 				
 		}
-		// Water sets crash but not failed, so touching "p1" afterwards can still show the win
-		// panel.
+		// Water sets crash and failed, so touching "p1" afterwards can't show the win panel.
 		if(coll1.gameObject.tag == "water")
 		{
 			GameObject.FindWithTag ("truck").SendMessageUpwards("pausestatus", true, SendMessageOptions.RequireReceiver);
@@ -257,6 +257,7 @@ public class park : MonoBehaviour {
 				pausebtn.SetActive(false);
 				Retry.SetActive(true);
 		crash=true;
+		failed=true;
 		}
 	}
 	

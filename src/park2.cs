@@ -651,7 +651,7 @@ public class park2 : MonoBehaviour
 
 	/// <summary>
 	/// Stars depend on the share of time left, e.g. 30 s of 50 is 60% for 3 stars, 20 s is 40% for
-	/// 2, anything lower gives 1. Only a higher count is saved.
+	/// 2, anything under 30% gives 1. Only a higher count is saved.
 	/// </summary>
 	private void checkstars()
 	{

@@ -161,12 +161,14 @@ public class jobs
 		Assert.False(find("Failed").activeSelf);
 		play("wait 10");
 		Assert.True(find("Failed").activeSelf && find("menu").activeSelf && find("restart").activeSelf);
+		play("hit truck p1");
+		Assert.False(find("Levelup").activeSelf);
 		foreach (string hit in new[] { "hit body path", "hit truck water" })
 		{
 			commands.start("track1");
-			play("wait 0.1", hit);
+			play("wait 0.1", hit, "hit truck p1");
 			Assert.True(find("Failed").activeSelf && find("restart").activeSelf);
-			Assert.False(find("pause").activeSelf);
+			Assert.False(find("pause").activeSelf || find("Levelup").activeSelf);
 		}
 	}
 
@@ -200,6 +202,11 @@ public class jobs
 		play("click 10");
 		scene("Truck Parking");
 		Assert.Equal(10, PlayerPrefs.GetInt("level"));
+
+		commands.start("levelSelect 1");
+		PlayerPrefs.SetInt("OpenLevels", 3);
+		play("wait 0.1");
+		Assert.Equal(new[] { "open", "open", "open", "lock" }, new[] { "01", "02", "03", "04" }.Select(sprite));
 	}
 
 	[Fact]

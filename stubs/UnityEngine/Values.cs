@@ -143,9 +143,11 @@ namespace UnityEngine
 	{
 		public AudioRolloffMode rolloffMode;
 
+		public AudioClip clip;
+
 		public void Play()
 		{
-			Debug.Log(name + " plays its source");
+			Debug.Log(name + " plays " + (clip ? clip.name : "nothing"));
 		}
 
 		public void PlayOneShot(AudioClip clip)
