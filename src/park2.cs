@@ -189,13 +189,13 @@ public class park2 : MonoBehaviour
 	{
 		park2.time = park2.time - Time.deltaTime;
 		// Whole minutes and seconds after truncation, e.g. 75.8 becomes 75, shown as "01:15".
-		int num = (int)park2.time / 60;
-		int num1 = (int)park2.time % 60;
+		int minutes = (int)park2.time / 60;
+		int seconds = (int)park2.time % 60;
 		// At zero or below the time-up panel is turned on again every frame; timeScale is left
 		// unchanged here.
 		if (park2.time > 0f)
 		{
-			this.timetext.text = string.Format("{0:00}:{1:00}", num, num1);
+			this.timetext.text = string.Format("{0:00}:{1:00}", minutes, seconds);
 		}
 		else
 		{
@@ -290,8 +290,8 @@ public class park2 : MonoBehaviour
 					// so the level replays from the beginning.
 					park2.time = park2.chechtime;
 					Time.timeScale = 1f;
-					base.print(" time " + park2.time);
-					base.print("  check time " + park2.chechtime);
+					print(" time " + park2.time);
+					print("  check time " + park2.chechtime);
 					this.com.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
 					this.truck.transform.position = park2.truckposition;
 					this.truck.transform.eulerAngles = park2.truckrotation;
@@ -655,26 +655,26 @@ public class park2 : MonoBehaviour
 	/// </summary>
 	private void checkstars()
 	{
-		int num;
+		int stars;
 		// Converting to int drops the fraction, so 59.9% counts as 59 and earns 2 stars.
-		int single = (int)(park2.time / park2.retime * 100f);
-		base.print(" mas " + single);
-		if (single >= 60)
+		int percent = (int)(park2.time / park2.retime * 100f);
+		print(" mas " + percent);
+		if (percent >= 60)
 		{
-			num = 3;
+			stars = 3;
 		}
-		else if (single >= 30)
+		else if (percent >= 30)
 		{
-			num = 2;
+			stars = 2;
 		}
 		else
 		{
-			num = 1;
+			stars = 1;
 		}
-		if (PlayerPrefs.GetInt(park2.lodedlevel) < num)
+		if (PlayerPrefs.GetInt(park2.lodedlevel) < stars)
 		{
-			PlayerPrefs.SetInt(park2.lodedlevel, num);
-			base.print(" m " + num);
+			PlayerPrefs.SetInt(park2.lodedlevel, stars);
+			print(" m " + stars);
 		}
 	}
 }
