@@ -117,10 +117,6 @@ public class park2 : MonoBehaviour
 
 	private RaycastHit hit;
 
-	public park2()
-	{
-	}
-
 	/// <summary>
 	/// Touching the object named "p1" ends the level as won; touching anything tagged "huddles"
 	/// ends it as crashed.

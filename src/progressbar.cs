@@ -20,10 +20,6 @@ public class progressbar : MonoBehaviour
 
 	private int g = 29;
 
-	public progressbar()
-	{
-	}
-
 	private void Start()
 	{
 		// Indices 0-9 are red, 10-19 yellow and 20-29 green; grayback needs all 30 slots filled.

@@ -5,10 +5,6 @@ using UnityEngine;
 /// </summary>
 public class time : MonoBehaviour
 {
-	public time()
-	{
-	}
-
 	private void Start()
 	{
 	}
