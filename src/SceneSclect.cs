@@ -29,8 +29,7 @@ public class SceneSclect : MonoBehaviour {
 	void Start () {
 		loading.SetActive(false);
 		// The leading space pads the coin count in the label.
-		string comp = " "	+ PlayerPrefs.GetInt("TotalCoins");
-		cointext.text = comp;
+		cointext.text = " "	+ PlayerPrefs.GetInt("TotalCoins");
 		coins = PlayerPrefs.GetInt("TotalCoins");
 	
 		
@@ -47,8 +46,7 @@ public class SceneSclect : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Refreshed every frame so a purchase shows straight away.
-		string comp = " "	+ PlayerPrefs.GetInt("TotalCoins");
-		cointext.text = comp;
+		cointext.text = " "	+ PlayerPrefs.GetInt("TotalCoins");
 		if(Input.GetKeyDown(KeyCode.Escape)){
 			Application.LoadLevel("CarSelect");
 		}

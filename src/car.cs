@@ -25,8 +25,6 @@ public class car : MonoBehaviour
         for(int touchNum=0;touchNum<Input.touchCount;touchNum++)
 				{
 				
-					Touch touch = Input.GetTouch(touchNum);
-					
 					Ray touchRay = Camera.main.ScreenPointToRay(Input.touches[touchNum].position);
 					// The hit from the last touch is kept in a field, so a touch that misses
 					// nothing still sees the previous touch's collider.

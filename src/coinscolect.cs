@@ -15,8 +15,7 @@ void Start ()
 		// The running total is read once here and counted up locally, so other writers to
 		// "TotalCoins" during play are overwritten.
 		Coins = PlayerPrefs.GetInt("TotalCoins");
-		string coinLabel = " " + Coins;
-		CoinText.text = coinLabel;
+		CoinText.text = " " + Coins;
 	
 	}
 
@@ -29,14 +28,12 @@ void Start ()
 	void OnTriggerEnter(Collider other)
 	{
 		
-			string string1=other.transform.tag;
-		if(string1 == "coin")
+		if(other.transform.tag == "coin")
 		{		Debug.Log("coinss");
 			Coins = Coins +1;
 			// Saved on every pickup, so the count survives quitting mid-level.
 			PlayerPrefs.SetInt("TotalCoins",Coins);
-		string coinLabel = " " + PlayerPrefs.GetInt("TotalCoins");
-		CoinText.text = coinLabel;
+		CoinText.text = " " + PlayerPrefs.GetInt("TotalCoins");
 			// Destroying the coin keeps this trigger from counting it again.
 			Destroy(other.gameObject);
 			

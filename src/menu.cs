@@ -39,7 +39,7 @@ private bool sceneok ;
 		{
 			// The raycast only enters here on a hit, so the collider is not null; "play" gets its
 			// click sound below instead.
-			if ((hit.collider) != null && hit.collider.name != "play")
+			if (hit.collider != null && hit.collider.name != "play")
 			{
 				audio.PlayOneShot(clickSound);
 			}
