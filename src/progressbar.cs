@@ -14,11 +14,11 @@ public class progressbar : MonoBehaviour
 
 	public Sprite gray;
 
-	private int j;
+	private int frames;
 
 	public GameObject[] grayback = new GameObject[30];
 
-	private int g = 29;
+	private int segment = 29;
 
 	private void Start()
 	{
@@ -42,25 +42,25 @@ public class progressbar : MonoBehaviour
 
 	private void Update()
 	{
-		// Counts frames, not seconds, so the bar grays at a rate that depends on frame rate. j
-		// reaches 200, grays one segment and goes back to 0 on the next frame, so a segment
+		// Counts frames, not seconds, so the bar grays at a rate that depends on frame rate.
+		// frames reaches 200, grays one segment and goes back to 0 on the next frame, so a segment
 		// turns gray every 202 frames, the first after 201.
-		if (this.j < 200)
+		if (this.frames < 200)
 		{
-			this.j++;
+			this.frames++;
 		}
-		else if (this.j != 200)
+		else if (this.frames != 200)
 		{
-			this.j = 0;
+			this.frames = 0;
 		}
 		else
 		{
-			if (this.g >= 0)
+			if (this.segment >= 0)
 			{
-				this.grayback[this.g].GetComponent<SpriteRenderer>().sprite = this.gray;
-				this.g--;
+				this.grayback[this.segment].GetComponent<SpriteRenderer>().sprite = this.gray;
+				this.segment--;
 			}
-			this.j++;
+			this.frames++;
 		}
 	}
 }
